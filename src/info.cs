@@ -89,6 +89,15 @@ namespace NotesKeeper
             return Convert.ToBase64String(memoryStream.GetBuffer(), 0, (int) memoryStream.Length);
         }
 
+        public static string Decrypt(string cryptedString)
+        {
+            DESCryptoServiceProvider cryptoProvider = new DESCryptoServiceProvider();
+            MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(cryptedString));
+            CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoProvider.CreateDecryptor(bytes, bytes), CryptoStreamMode.Read);
+            StreamReader reader = new StreamReader(cryptoStream);
+            return reader.ReadToEnd();
+        }
+
         private void showpwdB_Click(object sender, EventArgs e)
         {
             this.pwd_txt.UseSystemPasswordChar = !this.pwd_txt.UseSystemPasswordChar;
