@@ -368,6 +368,13 @@ namespace NotesKeeper
             folderName = folder_txt.Text.Replace(" ", "");
             string title_name = folder_txt.Text;
 
+            if (database.isFolderExists(title_name, table))
+            {
+                MessageBox.Show("The name " + title_name + " is already taken.", "Add New Folder");
+                DialogResult = DialogResult.None;
+                return;
+            }
+
             // Must run before insertFolder, which reads the id field.
             getNextId();
 

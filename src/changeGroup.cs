@@ -74,7 +74,7 @@ namespace NotesKeeper
         /// </summary>
         private bool exist(string group_for_check)
         {
-            bool exists_in_folder = false;
+            bool exists_in_folder = group_for_check == "<Folders>";
 
             try
             {

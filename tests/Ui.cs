@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -68,6 +69,34 @@ namespace NotesKeeper.Tests
             Form1 main = new Form1();
             main.Show();
             return main;
+        }
+
+        /// <summary>
+        /// Puts a note row straight into the open database.
+        /// </summary>
+        public static void Note(int id, string title, string group, string created, string folder = "note")
+        {
+            using (SQLiteConnection connection = new SQLiteConnection(Form1.sql_path))
+            {
+                connection.Open();
+                SQLiteCommand command = new SQLiteCommand("INSERT INTO note (id, note, text_note, title, notegroup, crypt, password, " +
+                    "font, backcolor, created, modified, folder, links) VALUES (@id, '', '', @title, @group, '0', '', '', '', @created, @created, @folder, '')", connection);
+                command.Parameters.AddWithValue("@id", id);
+                command.Parameters.AddWithValue("@title", title);
+                command.Parameters.AddWithValue("@group", group);
+                command.Parameters.AddWithValue("@created", created);
+                command.Parameters.AddWithValue("@folder", folder);
+                command.ExecuteNonQuery();
+            }
+        }
+
+        public static string Value(string sql)
+        {
+            using (SQLiteConnection connection = new SQLiteConnection(Form1.sql_path))
+            {
+                connection.Open();
+                return Convert.ToString(new SQLiteCommand(sql, connection).ExecuteScalar());
+            }
         }
 
         public static T Get<T>(Control parent, string name) where T : Control
