@@ -230,7 +230,8 @@ namespace NotesKeeper
         }
 
         /// <summary>
-        /// A locked row asks for its password first; setFolderPassword opens it.
+        /// A locked row asks for its password first, and opens once the dialog has closed, so
+        /// that a note comes up in front.
         /// </summary>
         private void open(DataRow row)
         {
@@ -239,10 +240,14 @@ namespace NotesKeeper
                 locked = row;
                 using (inputpassword ask = new inputpassword())
                 {
-                    ask.ShowDialog(this);
+                    if (ask.ShowDialog(this) != DialogResult.OK)
+                    {
+                        locked = null;
+                    }
                 }
+                row = locked;
             }
-            else
+            if (row != null)
             {
                 show(row);
             }
@@ -262,23 +267,18 @@ namespace NotesKeeper
         }
 
         /// <summary>
-        /// Called by inputpassword with the typed password, or null on Cancel.
+        /// Called by inputpassword with the typed password, or null on Cancel. Only the row's own
+        /// password leaves it to be opened.
         /// </summary>
         public void setFolderPassword(string password)
         {
-            DataRow row = locked;
-            locked = null;
-            if (password == null)
+            if (password != null && password != locked["password"].ToString())
             {
-                return;
+                MessageBox.Show("wrong password", locked["title"].ToString());
             }
-            if (password == row["password"].ToString())
+            if (password != locked["password"].ToString())
             {
-                show(row);
-            }
-            else
-            {
-                MessageBox.Show("wrong password", row["title"].ToString());
+                locked = null;
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using NotesKeeper.Properties;
@@ -123,6 +124,22 @@ namespace NotesKeeper.Tests
         {
             Ui.Get<CheckBox>(page<newnote>("newnoteTab"), "autoaddtime_cb").Checked = true;
             saved(() => Assert.True(Settings.Default.autoAddDateTime));
+        }
+
+        [Fact]
+        public void SettingsNeverChangedKeepTheirDefaultsAcrossRuns()
+        {
+            foreach (string file in Directory.GetFiles(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "user.config", SearchOption.AllDirectories))
+            {
+                File.Delete(file);
+            }
+            Settings first = new Settings();
+            first.path = "notes.db";
+            first.Save();
+            Settings next = new Settings();
+            Assert.Equal("notes.db", next.path);
+            Assert.Equal("dd/MM/yyyy HH:mm:ss tt", next.timeformat);
+            Assert.Equal(Color.White, next.defBackColor);
         }
 
         [Fact]
