@@ -106,13 +106,7 @@ namespace NotesKeeper.Tests
         void setPassword(string title, string choice, string password)
         {
             select(title);
-            Ui.Answer<notepassword>(dialog =>
-            {
-                Ui.Get<RadioButton>(dialog, choice).Checked = true;
-                Ui.Get<TextBox>(dialog, "new_txt").Text = password;
-                Ui.Get<Button>(dialog, "applyB").PerformClick();
-                dialog.Close();
-            });
+            Ui.Password(choice, password);
             Ui.Click(main, "passwordM");
         }
 

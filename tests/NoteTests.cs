@@ -65,13 +65,7 @@ namespace NotesKeeper.Tests
 
         void password(string choice, string password)
         {
-            Ui.Answer<notepassword>(dialog =>
-            {
-                Ui.Get<RadioButton>(dialog, choice).Checked = true;
-                Ui.Get<TextBox>(dialog, "new_txt").Text = password;
-                Ui.Get<Button>(dialog, "applyB").PerformClick();
-                dialog.Close();
-            });
+            Ui.Password(choice, password);
             Ui.Get<Button>(editor, "passwordB").PerformClick();
         }
 

@@ -162,6 +162,20 @@ namespace NotesKeeper.Tests
         }
 
         /// <summary>
+        /// Answers the next password dialog: add, change or delete (the radio button's name).
+        /// </summary>
+        public static void Password(string choice, string password)
+        {
+            Answer<notepassword>(dialog =>
+            {
+                Get<RadioButton>(dialog, choice).Checked = true;
+                Get<TextBox>(dialog, "new_txt").Text = password;
+                Get<Button>(dialog, "applyB").PerformClick();
+                dialog.Close();
+            });
+        }
+
+        /// <summary>
         /// Closes the next message box and hands its text to the test.
         /// </summary>
         public static void Message(Action<string> seen)
