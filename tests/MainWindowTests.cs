@@ -19,12 +19,6 @@ namespace NotesKeeper.Tests
             get { return Ui.Get<ListView>(main, "notes_lv"); }
         }
 
-        void select(string title)
-        {
-            list.SelectedItems.Clear();
-            list.Items.Cast<ListViewItem>().Single(i => i.Text == title).Selected = true;
-        }
-
         void addFolder(string name)
         {
             Ui.Answer<addFolder>(add =>
@@ -105,7 +99,7 @@ namespace NotesKeeper.Tests
 
         void setPassword(string title, string choice, string password)
         {
-            select(title);
+            Ui.Select(list, title);
             Ui.Password(choice, password);
             Ui.Click(main, "passwordM");
         }
@@ -167,7 +161,7 @@ namespace NotesKeeper.Tests
                 Ui.Get<Button>(change, "changeB").PerformClick();
                 change.Close();
             });
-            select("plan");
+            Ui.Select(list, "plan");
             Ui.Click(main, "changeGroupM");
             Assert.Equal(new[] { "Home", "Work" }, offered);
             Assert.Equal("Group updated successfully", said);

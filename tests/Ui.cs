@@ -200,10 +200,15 @@ namespace NotesKeeper.Tests
             });
         }
 
-        public static void Activate(ListView list, string title)
+        public static void Select(ListView list, string title)
         {
             list.SelectedItems.Clear();
             list.Items.Cast<ListViewItem>().Single(i => i.Text == title).Selected = true;
+        }
+
+        public static void Activate(ListView list, string title)
+        {
+            Select(list, title);
             Call(list, "OnItemActivate", EventArgs.Empty);
         }
 
