@@ -110,6 +110,23 @@ namespace NotesKeeper.Tests
         }
 
         [Fact]
+        public void InsertTableAddsOneLineBreakPerRow()
+        {
+            Ui.Click(main, "newNoteM");
+            text.Text = "before";
+            text.SelectionStart = text.TextLength;
+            Ui.Answer<createTableSettings>(dialog =>
+            {
+                Ui.Get<NumericUpDown>(dialog, "rows").Value = 3;
+                Ui.Get<NumericUpDown>(dialog, "columns").Value = 2;
+                Ui.Get<Button>(dialog, "createB").PerformClick();
+            });
+            Ui.Get<Button>(editor, "tableB").PerformClick();
+            // Mono's RichTextBox keeps no RTF table, only one line break for each row.
+            Assert.Equal("before\n\n\n", text.Text);
+        }
+
+        [Fact]
         public void ALinkOpensInTheChosenBrowser()
         {
             string opened = Ui.NewPath();
