@@ -272,12 +272,12 @@ namespace NotesKeeper
         /// </summary>
         public void setFolderPassword(string password)
         {
-            if (password != null && password != locked["password"].ToString())
-            {
-                MessageBox.Show("wrong password", locked["title"].ToString());
-            }
             if (password != locked["password"].ToString())
             {
+                if (password != null)
+                {
+                    MessageBox.Show("wrong password", locked["title"].ToString());
+                }
                 locked = null;
             }
         }
