@@ -84,6 +84,7 @@ namespace NotesKeeper
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error at inserting folder");
+                DialogResult = DialogResult.None;
             }
             finally
             {
@@ -344,7 +345,7 @@ namespace NotesKeeper
             }
             finally
             {
-                if (!sqlite_datareaderi.IsClosed)
+                if (sqlite_datareaderi != null && !sqlite_datareaderi.IsClosed)
                 {
                     sqlite_datareaderi.Close();
                     sqlite_datareaderi.Dispose();
@@ -368,7 +369,7 @@ namespace NotesKeeper
             folderName = folder_txt.Text.Replace(" ", "");
             string title_name = folder_txt.Text;
 
-            if (database.isFolderExists(title_name, table))
+            if (database.isFolderExists(title_name, table) || database.isFolderKeyTaken(folderName))
             {
                 MessageBox.Show("The name " + title_name + " is already taken.", "Add New Folder");
                 DialogResult = DialogResult.None;

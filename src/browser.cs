@@ -48,12 +48,14 @@ namespace NotesKeeper
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            OpenFileDialog open = new OpenFileDialog();
-            open.Title = "Select the browser..";
-
-            if (open.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog open = new OpenFileDialog())
             {
-                browser_txt.Text = open.FileName;
+                open.Title = "Select the browser..";
+
+                if (open.ShowDialog() == DialogResult.OK)
+                {
+                    browser_txt.Text = open.FileName;
+                }
             }
         }
 

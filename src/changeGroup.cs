@@ -168,7 +168,7 @@ namespace NotesKeeper
             }
             finally
             {
-                if (!sqlite_datareader.IsClosed)
+                if (sqlite_datareader != null && !sqlite_datareader.IsClosed)
                 {
                     sqlite_datareader.Close();
                     sqlite_datareader.Dispose();

@@ -57,6 +57,28 @@ namespace NotesKeeper
 
             return note_names;
         }
+        /// <summary>
+        /// A folder's key is its name without spaces. Its parent, its links and its contents are
+        /// all looked up by it, so no two folders may share one.
+        /// </summary>
+        public static bool isFolderKeyTaken(string key)
+        {
+            m_dbConnection = new SQLiteConnection(Form1.sql_path);
+            m_dbConnection.Open();
+            try
+            {
+                using (SQLiteCommand command = new SQLiteCommand("SELECT count(*) FROM note WHERE notegroup = '<Folders>' AND note = @note", m_dbConnection))
+                {
+                    command.Parameters.AddWithValue("@note", key);
+                    return Convert.ToInt32(command.ExecuteScalar()) > 0;
+                }
+            }
+            finally
+            {
+                m_dbConnection.Close();
+                m_dbConnection.Dispose();
+            }
+        }
         public static bool isFolderExists(string foldername, string currenttable)
         {
             bool hasit = false;

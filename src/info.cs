@@ -45,15 +45,11 @@ namespace NotesKeeper
                 this.m_dbConnection = new SQLiteConnection(sql_path);
                 this.m_dbConnection.Open();
                 string stm = "select id from note";
-                var cmd = new SQLiteCommand(stm, m_dbConnection);
-
+                using (var cmd = new SQLiteCommand(stm, m_dbConnection))
                 using (var rdr = cmd.ExecuteReader())
                 {
-                    while (rdr.Read())
-                    {
-                        isOK = true;
-                        break;
-                    }
+                    // The query runs only with the right password, even on an empty table.
+                    isOK = true;
                 }
             }
             catch (Exception)
@@ -120,8 +116,8 @@ namespace NotesKeeper
             Settings.Default.path = this.path;
             Settings.Default.sql_path = "Data Source=" + this.path + ";Version=3;password=mypassword;";
             Settings.Default.useMasterPassword = true;
-            Settings.Default.isdbPasswordWillBeSaved = this.cbsavepwd.Checked;
-            if (this.cbsavepwd.Checked)
+            Settings.Default.isdbPasswordWillBeSaved = this.cbsavepwd.Checked && this.pwd_txt.Text.Length > 0;
+            if (Settings.Default.isdbPasswordWillBeSaved)
             {
                 Settings.Default.masterPassword = Encrypt(this.pwd_txt.Text);
             }

@@ -23,6 +23,7 @@ namespace NotesKeeper
             this.Text = title + "'s Password";
             this.group = group;
             this.id = id;
+            this.crypt = crypt;
 
             if ( crypt == "0") //NOT Encrypted
             {
@@ -89,12 +90,14 @@ namespace NotesKeeper
 
                 string sql = "UPDATE note SET password = @password, crypt = '1' where id = @id AND title = @title AND notegroup = @notegroup";
 
-                SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection);
-                command.Parameters.AddWithValue("@password", newpass);
-                command.Parameters.AddWithValue("@id", id.ToString());
-                command.Parameters.AddWithValue("@title", title);
-                command.Parameters.AddWithValue("@notegroup", group);
-                command.ExecuteNonQuery();
+                using (SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection))
+                {
+                    command.Parameters.AddWithValue("@password", newpass);
+                    command.Parameters.AddWithValue("@id", id.ToString());
+                    command.Parameters.AddWithValue("@title", title);
+                    command.Parameters.AddWithValue("@notegroup", group);
+                    command.ExecuteNonQuery();
+                }
 
                 password = newpass;
                 crypt = "1";    //encrypted
@@ -121,13 +124,15 @@ namespace NotesKeeper
 
                 string sql = "UPDATE note SET password = @password, crypt = '0' where id = @id AND title = @title AND notegroup = @notegroup AND folder = @folder";
 
-                SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection);
-                command.Parameters.AddWithValue("@password", string.Empty);
-                command.Parameters.AddWithValue("@id", id.ToString());
-                command.Parameters.AddWithValue("@title", title);
-                command.Parameters.AddWithValue("@notegroup", group);
-                command.Parameters.AddWithValue("@folder", table);
-                command.ExecuteNonQuery();
+                using (SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection))
+                {
+                    command.Parameters.AddWithValue("@password", string.Empty);
+                    command.Parameters.AddWithValue("@id", id.ToString());
+                    command.Parameters.AddWithValue("@title", title);
+                    command.Parameters.AddWithValue("@notegroup", group);
+                    command.Parameters.AddWithValue("@folder", table);
+                    command.ExecuteNonQuery();
+                }
 
                 password = string.Empty;
                 crypt = "0";    //Not encrypted

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -78,23 +80,27 @@ namespace NotesKeeper.Tests
         }
 
         [Fact]
-        public void ANameAlreadyTakenIsRefusedAndTheDialogStays()
+        public void ANameOrItsKeyAlreadyTakenIsRefusedAndTheDialogStays()
         {
-            addFolder("Work");
-            string said = null;
-            bool stays = false;
-            Ui.Message(text => said = text);
-            Ui.Answer<addFolder>(add =>
+            addFolder("My Work");
+            // "MyWork" is a new title, but it is the key that "My Work" is stored under.
+            foreach (string name in new[] { "My Work", "MyWork" })
             {
-                Ui.Get<TextBox>(add, "folder_txt").Text = "Work";
-                Ui.Get<Button>(add, "okB").PerformClick();
-                stays = add.DialogResult == DialogResult.None;
-                add.Close();
-            });
-            Ui.Click(main, "newFolderM");
-            Assert.Contains("Work", said);
-            Assert.True(stays);
-            Assert.Equal("1", Ui.Value("SELECT count(*) FROM note WHERE title = 'Work'"));
+                string said = null;
+                bool stays = false;
+                Ui.Message(text => said = text);
+                Ui.Answer<addFolder>(add =>
+                {
+                    Ui.Get<TextBox>(add, "folder_txt").Text = name;
+                    Ui.Get<Button>(add, "okB").PerformClick();
+                    stays = add.DialogResult == DialogResult.None;
+                    add.Close();
+                });
+                Ui.Click(main, "newFolderM");
+                Assert.Equal("The name " + name + " is already taken.", said);
+                Assert.True(stays);
+            }
+            Assert.Equal("1", Ui.Value("SELECT count(*) FROM note WHERE note = 'MyWork'"));
         }
 
         void setPassword(string title, string choice, string password)
@@ -166,6 +172,19 @@ namespace NotesKeeper.Tests
             Assert.Equal(new[] { "Home", "Work" }, offered);
             Assert.Equal("Group updated successfully", said);
             Assert.Equal("Garden", list.Items.Cast<ListViewItem>().Single(i => i.Text == "plan").SubItems[1].Text);
+
+            // A database without the notes table: the failure is reported and the dialog still opens.
+            Form1.sql_path = "Data Source=" + Ui.NewPath() + ";Version=3;";
+            Ui.Message(text => said = text);
+            Exception thrown = null;
+            ThreadExceptionEventHandler seen = (sender, e) => thrown = e.Exception;
+            Application.ThreadException += seen;
+            Ui.Answer<changeGroup>(change => change.Close());
+            Ui.Select(list, "plan");
+            Ui.Click(main, "changeGroupM");
+            Application.ThreadException -= seen;
+            Assert.StartsWith("Getting all groups failed", said);
+            Assert.Null(thrown);
         }
     }
 }

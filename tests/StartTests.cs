@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -57,22 +58,46 @@ namespace NotesKeeper.Tests
         {
             string path = Ui.NewPath();
             firstStart(path, "secret", false);
+            // The right password is known by the query running, not by a row coming back.
+            Ui.Value("DELETE FROM note");
             byte[] before = File.ReadAllBytes(path);
             bool refused = false;
             bool unchanged = false;
+            bool accepted = false;
             Ui.Answer<info>(ask =>
             {
                 Ui.Get<TextBox>(ask, "pwd_txt").Text = "wrong";
                 Ui.Get<Button>(ask, "applyB").PerformClick();
                 refused = Ui.Get<Label>(ask, "label2").Visible && ask.Visible;
                 unchanged = File.ReadAllBytes(path).SequenceEqual(before);
+                Ui.Call(ask, "pwd_txt_Enter", ask, EventArgs.Empty);
                 Ui.Get<TextBox>(ask, "pwd_txt").Text = "secret";
                 Ui.Get<Button>(ask, "applyB").PerformClick();
+                accepted = !Ui.Get<Label>(ask, "label2").Visible;
             });
             Form1 main = start();
             Assert.True(refused);
             Assert.True(unchanged);
-            Assert.Equal(new[] { "Trash" }, Ui.Titles(main));
+            Assert.True(accepted);
+            Assert.Empty(Ui.Titles(main));
+            Assert.Equal("Data Source=" + path + ";Version=3;password=secret;", Form1.sql_path);
+        }
+
+        [Fact]
+        public void AnEmptyPasswordIsRefusedAndNotSaved()
+        {
+            Ui.ChooseFile(Ui.NewPath());
+            bool refused = false;
+            Ui.Answer<info>(ask =>
+            {
+                Ui.Get<CheckBox>(ask, "cbsavepwd").Checked = true;
+                Ui.Get<Button>(ask, "applyB").PerformClick();
+                refused = Ui.Get<Label>(ask, "label2").Visible && ask.Visible;
+                Ui.Get<Button>(ask, "nopasswordB").PerformClick();
+            });
+            start().Close();
+            Assert.True(refused);
+            Assert.False(Settings.Default.isdbPasswordWillBeSaved);
         }
 
         [Fact]
