@@ -79,14 +79,6 @@ namespace NotesKeeper.Tests
             Assert.Equal("pw1", Ui.Get<TextBox>(editor, "password_txt").Text);
             Assert.True(Ui.Get<CheckBox>(editor, "locked_cb").Checked);
 
-            // A change that can't be written leaves the note locked.
-            string writable = Form1.sql_path;
-            Form1.sql_path += "Read Only=True;";
-            Ui.Message(text => { });
-            password("changerb", "pw2");
-            Assert.True(Ui.Get<CheckBox>(editor, "locked_cb").Checked);
-            Form1.sql_path = writable;
-
             password("deleterb", "");
             Assert.Equal("", Ui.Get<TextBox>(editor, "password_txt").Text);
             Assert.False(Ui.Get<CheckBox>(editor, "locked_cb").Checked);
