@@ -59,7 +59,7 @@ namespace NotesKeeper
                             note_rtb.BackColor = ColorTranslator.FromHtml(reader["backcolor"].ToString());
                         }
                         note_rtb.Rtf = reader["note"].ToString();
-                        updatePassowrdTB(reader["crypt"].ToString(), reader["password"].ToString());
+                        updatePasswordTB(reader["crypt"].ToString(), reader["password"].ToString());
                     }
                 }
             }
@@ -168,7 +168,7 @@ namespace NotesKeeper
         /// <summary>
         /// Shows the note's password, masked, and whether the note is locked.
         /// </summary>
-        public void updatePassowrdTB(string crypt, string password)
+        public void updatePasswordTB(string crypt, string password)
         {
             this.crypt = crypt;
             password_txt.Text = password;

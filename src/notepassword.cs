@@ -163,7 +163,7 @@ namespace NotesKeeper
 
                 if (Application.OpenForms["note"] != null)
                 {
-                    (Application.OpenForms["note"] as note).updatePassowrdTB(crypt, password);
+                    (Application.OpenForms["note"] as note).updatePasswordTB(crypt, password);
                 }
             }
             else if (changerb.Checked)
@@ -173,7 +173,7 @@ namespace NotesKeeper
                     update_password(new_txt.Text);
                     if (Application.OpenForms["note"] != null)
                     {
-                        (Application.OpenForms["note"] as note).updatePassowrdTB(crypt, password);
+                        (Application.OpenForms["note"] as note).updatePasswordTB(crypt, password);
                     }
                 }
             }
@@ -184,7 +184,7 @@ namespace NotesKeeper
                     update_password(new_txt.Text);
                     if (Application.OpenForms["note"] != null)
                     {
-                        (Application.OpenForms["note"] as note).updatePassowrdTB(crypt, password);
+                        (Application.OpenForms["note"] as note).updatePasswordTB(crypt, password);
                     }
                 }
             }
