@@ -69,7 +69,7 @@ namespace NotesKeeper
             this.selBrowB.TabIndex = 4;
             this.selBrowB.Text = "...";
             this.selBrowB.UseVisualStyleBackColor = true;
-            this.selBrowB.Click += new System.EventHandler(this.button1_Click);
+            this.selBrowB.Click += new System.EventHandler(this.selBrowB_Click);
             // 
             // applyB
             // 

@@ -43,10 +43,10 @@ namespace NotesKeeper
         }
 
         /// <summary>
-        /// Wired to selBrowB. Cancelling the dialog leaves the current path untouched. The chosen
-        /// file is not checked here.
+        /// Cancelling the dialog leaves the current path untouched. The chosen file is not checked
+        /// here.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void selBrowB_Click(object sender, EventArgs e)
         {
             using (OpenFileDialog open = new OpenFileDialog())
             {

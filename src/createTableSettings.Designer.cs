@@ -71,7 +71,7 @@ namespace NotesKeeper
             this.createB.TabIndex = 4;
             this.createB.Text = "Create Table";
             this.createB.UseVisualStyleBackColor = true;
-            this.createB.Click += new System.EventHandler(this.button1_Click);
+            this.createB.Click += new System.EventHandler(this.createB_Click);
             // 
             // cancelB
             // 

@@ -10,7 +10,7 @@ namespace NotesKeeper
             InitializeComponent();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void createB_Click(object sender, EventArgs e)
         {
             // The spinners have a minimum of 1, so r and c are at least 1. Nothing is inserted
             // unless a form named "note" is open.

@@ -17,7 +17,7 @@ namespace NotesKeeper
             this.InitializeComponent();
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void location_cb_CheckedChanged(object sender, EventArgs e)
         {
             if (this.location_cb.Checked)
             {
@@ -72,7 +72,7 @@ namespace NotesKeeper
             this.location_cb.TabIndex = 1;
             this.location_cb.Text = "It's Centered";
             this.location_cb.UseVisualStyleBackColor = true;
-            this.location_cb.CheckedChanged += new EventHandler(this.checkBox1_CheckedChanged);
+            this.location_cb.CheckedChanged += new EventHandler(this.location_cb_CheckedChanged);
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.location_cb);
