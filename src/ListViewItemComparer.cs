@@ -36,9 +36,7 @@ class ListViewItemComparer : IComparer
                 returnVal = 0;
 
             // Determine whether the sort order is descending.
-            if (order == System.Windows.Forms.SortOrder.Ascending)
-                returnVal = returnVal;
-            else
+            if (order != System.Windows.Forms.SortOrder.Ascending)
                 returnVal *= -1;
         }
         catch // convert to DateTime if text is date

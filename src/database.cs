@@ -15,7 +15,6 @@ namespace NotesKeeper
         public static List<string> tableNames()
         {
             List<string> note_names = new List<string>();
-            note_names.Clear();
             m_dbConnection = new SQLiteConnection(Form1.sql_path);
 
             // Open sits outside the try, so a failed open reaches the caller with no message box.

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -36,10 +35,7 @@ namespace NotesKeeper
             richTextBox1.BackColor = NotesKeeper.Properties.Settings.Default.defBackColor;
             fontcolorl.BackColor = NotesKeeper.Properties.Settings.Default.defColor;
             richTextBox1.ForeColor = NotesKeeper.Properties.Settings.Default.defColor;
-
-            TypeConverter t = TypeDescriptor.GetConverter(typeof(System.Drawing.Font));
-            Font boldFont = Properties.Settings.Default.Font;
-            richTextBox1.Font = boldFont;
+            richTextBox1.Font = Properties.Settings.Default.Font;
 
         }
 
