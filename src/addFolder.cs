@@ -316,9 +316,9 @@ namespace NotesKeeper
                 int i = 1;
                 while (true)
                 {
-                    string n_i = "select id from note where id = '" + i + "'";
+                    string query = "select id from note where id = '" + i + "'";
 
-                    commandi = new SQLiteCommand(n_i, m_dbConnection);
+                    commandi = new SQLiteCommand(query, m_dbConnection);
                     sqlite_datareaderi = commandi.ExecuteReader();
 
                     if (!sqlite_datareaderi.Read())

@@ -14,7 +14,7 @@ namespace NotesKeeper
         static SQLiteConnection m_dbConnection;
         public static List<string> tableNames()
         {
-            List<string> note_names = new List<string>();
+            List<string> table_names = new List<string>();
             m_dbConnection = new SQLiteConnection(Form1.sql_path);
 
             // Open sits outside the try, so a failed open reaches the caller with no message box.
@@ -30,7 +30,7 @@ namespace NotesKeeper
                 sqlite_datareader = command.ExecuteReader();
                 while (sqlite_datareader.Read())
                 {
-                    note_names.Add( sqlite_datareader["name"].ToString());
+                    table_names.Add( sqlite_datareader["name"].ToString());
                 }
 
                 sqlite_datareader.Close();
@@ -54,7 +54,7 @@ namespace NotesKeeper
                 GC.Collect();
             }
 
-            return note_names;
+            return table_names;
         }
         /// <summary>
         /// A folder's key is its name without spaces. Its parent, its links and its contents are
